@@ -1,0 +1,6 @@
+public class GameStateManager
+{
+	public static GameStateManager instance = new();
+	public int LevelSelected;
+	public int LevelCompleted;
+}
