@@ -70,8 +70,7 @@ public class AICharacterControl : MonoBehaviour
 
     public void HitCounts() {
 		totalHits -= 1;
-		// With totalHits at 3, hits leave 2, 1, 0, then -1, so the enemy dies on the fourth hit.
-		if (totalHits < 0) {
+		if (totalHits <= 0) {
 			DeadAI ();
 			_destroy = true;
 
